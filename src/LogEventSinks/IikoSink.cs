@@ -26,18 +26,17 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Level mapping: Error goes to error, Information to info, and every other level, Verbose,
-        /// Debug, Warning and Fatal included, goes to warning. Fatal events therefore never reach
-        /// the host log as errors.
+        /// Level mapping: Error and Fatal go to error, Information to info, and every other level,
+        /// Verbose, Debug and Warning, goes to warning.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             // A null format provider renders with the current culture.
             string message =  logEvent.RenderMessage(_formatProvider);
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
-                // Only the Error branch forwards the exception; for other levels it is dropped and
-                // just the rendered message is written.
+                // Only the Error and Fatal branch forwards the exception; for other levels it is
+                // dropped and just the rendered message is written.
                 if (logEvent.Exception != null)
                 {
                     PluginContext.Log.Error(message, logEvent.Exception);
