@@ -19,10 +19,7 @@ namespace Plugin.Extension
         public static LoggerConfiguration IikoSink(this LoggerSinkConfiguration loggerConfiguration,
             IFormatProvider formatProvider = null)
         {
-            // Uses the global-qualified type name because this extension method is itself named
-            // IikoSink, so the plain name would resolve to the method group instead of the sink
-            // class.
-            return loggerConfiguration.Sink(new global::Plugin.Extension.LogEventSinks.IikoSink(formatProvider));
+            return loggerConfiguration.Sink(new IikoSink(formatProvider));
         }
     }
 }
